@@ -2,7 +2,6 @@
 
 using System;
 using  Google.GData.YouTube;
-using Almevik.YouTube.Lib.Common;
 
 #endregion
 
@@ -34,7 +33,7 @@ namespace Almevik.YouTube.Lib
                     result = YouTubeQuery.UploadTime.AllTime;
                     break;
                 default:
-                    result = YouTubeQuery.UploadTime.Undefined;
+                    result = YouTubeQuery.UploadTime.UploadTimeUndefined;
                     break;
             }
 

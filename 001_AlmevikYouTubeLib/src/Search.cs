@@ -84,8 +84,8 @@ namespace Almevik.YouTube.Lib
             if (racy)
                 query.Racy = "include";
             
-            // Time.NotSet leaves the upload-time filter off.
-            if (time != Time.NotSet)
+            // Time.UploadTimeUndefined leaves the upload-time filter off.
+            if (time != Time.UploadTimeUndefined)
                 query.Time = Convert.ToUploadTime(time);
 
             if (!string.IsNullOrEmpty(category))

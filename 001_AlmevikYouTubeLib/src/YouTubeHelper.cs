@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Text;
 using System.Web;
-using Almevik.YouTube.Lib.Common;
 using Almevik.YouTube.Lib.User;
 using utdlib;
 using Playlist = Almevik.YouTube.Lib.User.Playlist;
@@ -58,7 +57,7 @@ namespace Almevik.YouTube.Lib
         /// <summary>
         /// Takes the thumbnail from the first item of a one-item fetch. Start index 1 is passed
         /// here, while the paging helpers below pass (page - 1) * size. Any query key type other
-        /// than Channel or Favorites yields an empty string.
+        /// than User or Favorite yields an empty string.
         /// </summary>
         public static string GetThumbnailUrl(utdlib.QueryKeyType queryKeyType, string username)
         {
@@ -66,7 +65,7 @@ namespace Almevik.YouTube.Lib
             List<Video> vids = null;
             switch (queryKeyType)
             {
-                case QueryKeyType.Channel:
+                case QueryKeyType.User:
                     {
                         vids = Almevik.YouTube.Lib.User.Videos.GetVideos(username, 1, 1);
                         if (vids != null && vids.Count > 0)
@@ -75,7 +74,7 @@ namespace Almevik.YouTube.Lib
                         }
                     }
                     break;
-                case QueryKeyType.Favorites:
+                case QueryKeyType.Favorite:
                     {
                         vids = Almevik.YouTube.Lib.User.Favorites.GetVideos(username, 1, 1);
                         if (vids != null && vids.Count > 0)

@@ -166,6 +166,11 @@ namespace utdlib
         // http://delicious.com/post?url=http%3A%2F%2Fgoogle.com%2F&notes=Example%20site
         public static void Delicious(string subject, string url, string desc)
         {
+            string shareLink = string.Format("http://delicious.com/post?url={0}&title={1}&notes={2}",
+                                   System.Web.HttpUtility.UrlPathEncode(url),
+                                   System.Web.HttpUtility.UrlPathEncode(subject),
+                                   System.Web.HttpUtility.UrlPathEncode(desc));
+            Process.Start(shareLink);
         }
 
         /// <summary>

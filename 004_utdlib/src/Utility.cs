@@ -337,7 +337,7 @@ namespace utdlib
         public static string GetDownloadTypename(string downloadingFolderName)
         {
             string relativeZendaLiaDownload = downloadingFolderName.Replace(GetYouTubeBatchDownloaderDownloadFolder(), "");
-            string[] piece = relativeZendaLiaDownload.Split(new char[] { '\\' });
+            string[] piece = relativeZendaLiaDownload.Split(new char[] { Path.DirectorySeparatorChar });
 
             if (piece.Length == 3)
             {

@@ -30,6 +30,12 @@ namespace wswlib {
         }
 
         public void Experiment(Guid UserUID, string ExperimentName, string AppVersion, bool step1, bool step2, bool step3, bool step4, bool step5, bool step6, bool step7, bool step8, bool step9) {
+            try {
+                almevikWS.Proxy = Utility.GetProxyWithCredential();
+            } catch (Exception) { }
+            try {
+                almevikWS.Experiment(UserUID, ExperimentName, AppVersion, step1, step2, step3, step4, step5, step6, step7, step8, step9);
+            } catch (Exception) { }
         }
 
         public int MktME() {
@@ -264,7 +270,7 @@ namespace wswlib {
                 // call that succeeds first time waits 1 s.
                 System.Threading.Thread.Sleep((int)Math.Pow(2, i) * 1000);
                 try {
-                    return almevikWS.EnqueueDownloadUrlRequest3(machinename, username, password, url, actionType, outputType, scheduleBeginTime);
+                    return almevikWS.EnqueueDownloadUrlRequest3(machinename, username, password, url, (almevik.asp.net.webservice.ActionType)actionType, outputType, scheduleBeginTime);
                 } catch (Exception e) {
                     eexception = e;
                 }
@@ -395,7 +401,7 @@ namespace wswlib {
             for (int i = 0; i < 5; i++) {
                 System.Threading.Thread.Sleep((int)Math.Pow(3, i) * 1000);
                 try {
-                    return almevikWS.EnqueueDownloadVideos4(machinename, downloadUrlRequestId, username, password, comma_delimited_videoIds, comma_delimited_videoTitles, comma_delimited_videoCategories, comma_delimited_videoKeywords, (int)downloadType, downloadTypeName, downloadTypeId, actionType, outputType, parentVideoId);
+                    return almevikWS.EnqueueDownloadVideos4(machinename, downloadUrlRequestId, username, password, comma_delimited_videoIds, comma_delimited_videoTitles, comma_delimited_videoCategories, comma_delimited_videoKeywords, (int)downloadType, downloadTypeName, downloadTypeId, (almevik.asp.net.webservice.ActionType)actionType, outputType, parentVideoId);
                 } catch (Exception e) {
                     eexception = e;
                 }

@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using Google.GData.YouTube;
-using Almevik.YouTube.Lib.Common;
 
 #endregion
 

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using Google.GData.Client;
 using Google.GData.YouTube;
-using Almevik.YouTube.Lib.Common;
 using utdlib;
 
 #endregion
