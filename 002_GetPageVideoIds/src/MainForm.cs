@@ -119,7 +119,7 @@ namespace GetPageVideoIds
           utdlib.QueryKeyType QueryKeyType = utdlib.Utility.CheckQueryType(e.Url.OriginalString);
           switch(QueryKeyType)
           {
-            case utdlib.QueryKeyType.HasPlaylistKey:
+            case utdlib.QueryKeyType.Playlist:
               {
                 System.Collections.Specialized.NameValueCollection queryColl = utdlib.Utility.QueryString(e.Url.ToString());
                 strPlaylistID = queryColl[utdlib.Properties.utdlibSettings.Default.QueryPlayListKey];

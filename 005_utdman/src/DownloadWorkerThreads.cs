@@ -94,7 +94,7 @@ namespace utdman
                 QueryKeyType url_query_type = utdlib.Utility.CheckQueryType(downloadUrl);
                 switch (url_query_type)
                 {
-                    case QueryKeyType.playlist: // YouTube Playlist
+                    case QueryKeyType.Playlist: // YouTube Playlist
                         {
                             NameValueCollection pnvc = utdlib.Utility.QueryString(downloadUrl);
                             playlistIdOrUserId = pnvc[utdlib.Properties.utdlibSettings.Default.QueryPlayListKey];
@@ -114,7 +114,7 @@ namespace utdman
                             }
                         }
                         break;
-                    case QueryKeyType.user: // YouTube User Uploads
+                    case QueryKeyType.User: // YouTube User Uploads
                         {
                             NameValueCollection unvc = utdlib.Utility.QueryString(downloadUrl);
                             playlistIdOrUserId = unvc[utdlib.Properties.utdlibSettings.Default.QueryVideosKey];
@@ -132,7 +132,7 @@ namespace utdman
                             }
                         }
                         break;
-                    case QueryKeyType.favorites: // YouTube User Favorites
+                    case QueryKeyType.Favorite: // YouTube User Favorites
                         {
                             NameValueCollection fnvc = utdlib.Utility.QueryString(downloadUrl);
                             playlistIdOrUserId = fnvc[utdlib.Properties.utdlibSettings.Default.QueryFavoriteKey];
@@ -323,38 +323,38 @@ namespace utdman
                             #region switch(QueryKeyType)
                             switch (queryKeyType)
                             {
-                                case QueryKeyType.v:
+                                case QueryKeyType.SingleVideos:
                                     {
 
-                                        downloadType = DownloadType.Individual;
+                                        downloadType = DownloadType.SingleVideos;
 
                                         string videoId = nvc[utdlib.Properties.utdlibSettings.Default.QuerySingleVideoKey];
                                         videoIds.Add(videoId);
                                         
                                     }
                                     break;
-                                case QueryKeyType.user:
+                                case QueryKeyType.User:
                                     {
-                                        downloadType = DownloadType.VideosUploaded;
+                                        downloadType = DownloadType.User;
 
                                         temp = Almevik.YouTube.Lib.YouTubeHelper.GetThumbnailUrl(queryKeyType, downloadTypename);
                                         playlistOwner = temp;
                                         break;
                                     }
-                                case QueryKeyType.channel:
+                                case QueryKeyType.Group:
                                     {
-                                        downloadType = DownloadType.Channel;
+                                        downloadType = DownloadType.Group;
                                         break;
                                     }
-                                case QueryKeyType.favorites:
+                                case QueryKeyType.Favorite:
                                     {
-                                        downloadType = DownloadType.Favorites;
+                                        downloadType = DownloadType.Favorite;
 
                                         temp = Almevik.YouTube.Lib.YouTubeHelper.GetThumbnailUrl(queryKeyType, downloadTypename);
                                         playlistOwner = temp;
                                         break;
                                     }
-                                case QueryKeyType.playlist: // YouTube Playlist
+                                case QueryKeyType.Playlist: // YouTube Playlist
                                     {
                                         downloadType = DownloadType.Playlist;
                                         downloadOption = nvc["p"];
@@ -369,8 +369,8 @@ namespace utdman
                             }
                             #endregion
 
-                            #region if(queryKeyType != (int)QueryKeyType.v )
-                            if (queryKeyType != QueryKeyType.v)
+                            #region if(queryKeyType != (int)QueryKeyType.SingleVideos )
+                            if (queryKeyType != QueryKeyType.SingleVideos)
                             {
                                 UTDManForm.EnableSystemTrayIconAnimation = true;
 
@@ -399,7 +399,7 @@ namespace utdman
                                 fsIndexXml.Close();
 
                                 // Change the index folder name for playlist
-                                if (queryKeyType == QueryKeyType.playlist)
+                                if (queryKeyType == QueryKeyType.Playlist)
                                 {
                                     // Update the indexFolderName
                                     string newIndexFolderName = Utility.GetDownloadingFolderName(queryKeyType, nvc, downloadTypename);
@@ -442,7 +442,7 @@ namespace utdman
 
                             // Enqueue all the videos
                             int joinvideos = -1;
-                            if (queryKeyType != QueryKeyType.v)
+                            if (queryKeyType != QueryKeyType.SingleVideos)
                             {
                                 joinvideos = proxy.BookmarkList2(downloadUrlRequestId, utdlib.Utility.GetUsername(), utdlib.Utility.GetPassword(), downloadType, downloadTypename, downloadOption, playlistOwner);
                                 if (joinvideos < 1)
@@ -504,7 +504,7 @@ namespace utdman
                                         if (!string.IsNullOrEmpty(vidIdAndTitleString))
                                         {
                                             // If Action Type is not Publish, then Download or Download and Join
-                                            if (action != ActionType.Publicy_Publish_Videos && action != ActionType.Publicy_Publish_Private_Videos)
+                                            if (action != ActionType.PublishPublic && action != ActionType.PublishPrivate)
                                             {
                                                 // Enqueue the video ids and the video titles in chunks of downloadThreshold
 
@@ -525,7 +525,7 @@ namespace utdman
                                             }
                                             else
                                             {
-                                                if (action == ActionType.Publicy_Publish_Videos)
+                                                if (action == ActionType.PublishPublic)
                                                 {
                                                     ret = proxy.PublishPublicVideos3(downloadUrlRequestId, utdlib.Utility.GetUsername(), utdlib.Utility.GetPassword(), vidIdAndTitleString, vidTitleString, vidCatString, vidKeywordString, downloadType, downloadTypename, downloadOption,joinvideos);
                                                 }
@@ -539,7 +539,7 @@ namespace utdman
                                             {
                                                 UTDManForm.HideSystemTrayIconProperties();
                                                 
-                                                if (action != ActionType.Publicy_Publish_Videos && action != ActionType.Publicy_Publish_Private_Videos)
+                                                if (action != ActionType.PublishPublic && action != ActionType.PublishPrivate)
                                                 {
                                                     // Set the wait timeout for 'dequeueVideo()' to 0 seconds
                                                     dequeueDownloadVideoAutoResetEvent.Set();
@@ -779,19 +779,19 @@ namespace utdman
 
                                                                         // If this video is part of a join block then download the video in intermediate format
                                                                         // Else download it in final format
-                                                                        QuoteArgument(((actionType == ActionType.Downloado_Join_Next_Video) || (actionType == ActionType.Downloado_Join_Num_Video) || (actionType == ActionType.Publish_Join_Videos))
+                                                                        QuoteArgument(((actionType == ActionType.Join) || (actionType == ActionType.DownloadOnlyWithJoin) || (actionType == ActionType.DownloadAndPublishWithJoinPublic))
                                                                         ? utdlib.Properties.utdlibSettings.Default.IntermediateFormatForJoinVideos : outputType),
 
-                                                                        ((actionType == (ActionType.Downloado_Join_Next_Video)) || (actionType == (ActionType.Downloado_Join_Num_Video)) || (actionType == (ActionType.Publish_Join_Videos)))
+                                                                        ((actionType == (ActionType.Join)) || (actionType == (ActionType.DownloadOnlyWithJoin)) || (actionType == (ActionType.DownloadAndPublishWithJoinPublic)))
                                                                         ? "1" : "0");
                         process.StartInfo.UseShellExecute = true;
                         process.Start();
                         process.WaitForExit();
 
                         #region If A Block Of Videos are to joined,and Last Group Member Downloaded
-                        if ((actionType == (ActionType.Downloado_Join_Next_Video)) ||
-                            (actionType == (ActionType.Downloado_Join_Num_Video)) ||
-                            (actionType == (ActionType.Publish_Join_Videos))
+                        if ((actionType == (ActionType.Join)) ||
+                            (actionType == (ActionType.DownloadOnlyWithJoin)) ||
+                            (actionType == (ActionType.DownloadAndPublishWithJoinPublic))
                            )
                         {
                             if (LastItemInGroup)

@@ -26,6 +26,10 @@ namespace utdman
 
                 Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 
+                // Creates the settings keys (user name, password, download folder) that the
+                // workers read.
+                RegistryCurrentUserWrapper.Init();
+
                 // Application.Run happens inside this call, so errors thrown while the form is
                 // running end up in the catch below.
                 onlyOneAppInstance();

@@ -14,7 +14,7 @@ using Microsoft.Win32;
 
 namespace utdman
 {
-    public class Utility
+    public class Utility : utdlib.Utility
     {
         /// <summary>
         /// Deletes each listed file that exists; a file that cannot be deleted is skipped so the
@@ -166,10 +166,10 @@ namespace utdman
             String downloadingFolderName = String.Empty;
             switch (downloadType)
             {
-                case DownloadType.SingleVideo:
+                case DownloadType.SingleVideos:
                     downloadingFolderName = utdlib.Utility.GetYouTubeBatchDownloaderSingleVideosFolder();
                     break;
-                case DownloadType.PublicForum:
+                case DownloadType.User:
                     downloadingFolderName = Path.Combine(utdlib.Utility.GetYouTubeBatchDownloaderDownloadFolder(),Path.Combine(utdlib.Utility.GetUserDownloadSubFolder(),FileUtil.ReplaceInvalidCharactersInFileAndFoldername(DownloadTypeName)));
                     break;
                 case DownloadType.Group:
@@ -202,10 +202,10 @@ namespace utdman
             String downloadingFolderName = String.Empty;
             switch (queryKeyType)
             {
-                case QueryKeyType.Watch:
+                case QueryKeyType.SingleVideos:
                     downloadingFolderName = utdlib.Utility.GetYouTubeBatchDownloaderSingleVideosFolder();
                     break;
-                case QueryKeyType.Videos:                    
+                case QueryKeyType.User:                    
                     downloadingFolderName = Path.Combine(utdlib.Utility.GetYouTubeBatchDownloaderDownloadFolder(),
                         Path.Combine(utdlib.Utility.GetUserDownloadSubFolder(), FileUtil.ReplaceInvalidCharactersInFileAndFoldername(queryString[utdlibSettings.Default.QueryVideosKey])));
                     break;

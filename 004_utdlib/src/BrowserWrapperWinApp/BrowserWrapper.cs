@@ -43,4 +43,33 @@ namespace BrowserWrapperWinApp
           ref IntPtr pszUsername,
           ref IntPtr pszPassword);
     }
+
+    /// <summary>
+    /// Declaration for IOleClientSite, the site that an embedded control talks to.
+    /// </summary>
+    [ComImport,
+    Guid("00000118-0000-0000-C000-000000000046"),
+    InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComVisible(false)]
+    public interface IOleClientSite
+    {
+        void SaveObject();
+        void GetMoniker(UInt32 dwAssign, UInt32 dwWhichMoniker, object ppmk);
+        void GetContainer(object ppContainer);
+        void ShowObject();
+        void OnShowWindow(bool fShow);
+        void RequestNewObjectLayout();
+    }
+
+    /// <summary>
+    /// Declaration for IOleObject, up to SetClientSite, its first method.
+    /// </summary>
+    [ComImport,
+    Guid("00000112-0000-0000-C000-000000000046"),
+    InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComVisible(false)]
+    public interface IOleObject
+    {
+        void SetClientSite(IOleClientSite pClientSite);
+    }
 }
