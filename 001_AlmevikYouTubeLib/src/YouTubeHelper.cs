@@ -56,7 +56,7 @@ namespace Almevik.YouTube.Lib
 
         /// <summary>
         /// Takes the thumbnail from the first item of a one-item fetch. Start index 1 is passed
-        /// here, while the paging helpers below pass (page - 1) * size. Any query key type other
+        /// here, as the paging helpers below do for page 1. Any query key type other
         /// than User or Favorite yields an empty string.
         /// </summary>
         public static string GetThumbnailUrl(utdlib.QueryKeyType queryKeyType, string username)
@@ -352,32 +352,33 @@ namespace Almevik.YouTube.Lib
         }
 
         /// <summary>
-        /// Page is 1-based. Page 1 maps to start index 0, and page 3 with 10 per page maps to start
-        /// index 20. The same (page - 1) * size mapping is used by the helpers that follow.
+        /// Page is 1-based, and so is the feed's start index. Page 1 maps to start index 1, and page 3
+        /// with 10 per page maps to start index 21. The same (page - 1) * size + 1 mapping is used by
+        /// the helpers that follow.
         /// </summary>
         public static List<Video> Search(string videoQueryTerms, string category, string keywords, string orderby, int videosPerPage, int page)
         {
-            return Almevik.YouTube.Lib.Search.SearchVideos((page - 1)*videosPerPage, videosPerPage, videoQueryTerms, null, orderby, true, Time.UploadTimeUndefined, category, keywords, null);
+            return Almevik.YouTube.Lib.Search.SearchVideos((page - 1) * videosPerPage + 1, videosPerPage, videoQueryTerms, null, orderby, true, Time.UploadTimeUndefined, category, keywords, null);
         }
 
         public static List<Video> UserVideos(string username, int videosPerPage, int page)
         {
-            return Almevik.YouTube.Lib.User.Videos.GetVideos(username, (page - 1)*videosPerPage, videosPerPage);
+            return Almevik.YouTube.Lib.User.Videos.GetVideos(username, (page - 1) * videosPerPage + 1, videosPerPage);
         }
 
         public static List<Video> UserFavorites(string username, int videosPerPage, int page)
         {
-            return Almevik.YouTube.Lib.User.Favorites.GetVideos(username, (page - 1)*videosPerPage, videosPerPage);
+            return Almevik.YouTube.Lib.User.Favorites.GetVideos(username, (page - 1) * videosPerPage + 1, videosPerPage);
         }
 
         public static List<Video> UserPlaylist(string playlistUri, int videosPerPage, int page)
         {
-            return Almevik.YouTube.Lib.User.Playlist.GetVideos(playlistUri, (page - 1)*videosPerPage, videosPerPage);
+            return Almevik.YouTube.Lib.User.Playlist.GetVideos(playlistUri, (page - 1) * videosPerPage + 1, videosPerPage);
         }
 
         public static List<Almevik.YouTube.Lib.User.Playlist> UserPlaylists(string username, int videosPerPage, int page)
         {
-            return Almevik.YouTube.Lib.User.Playlists.GetPlaylists(username, (page - 1)*videosPerPage, videosPerPage);
+            return Almevik.YouTube.Lib.User.Playlists.GetPlaylists(username, (page - 1) * videosPerPage + 1, videosPerPage);
         }
 
         /// <summary>
@@ -387,7 +388,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetMostViewedVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.MostViewedVideos.GetVideos(
-                time, category, region, (page - 1)* videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
                 foreach (var v in vids)
@@ -418,7 +419,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetMostDiscussedVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.MostDiscussedVideos.GetVideos(
-                time, category, region, (page - 1) * videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -449,7 +450,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetMostLinkedVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.MostLinkedVideos.GetVideos(
-                time, category, region, (page - 1) * videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -480,7 +481,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetMostRecentVideos(string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.MostRecentVideos.GetVideos(
-                category, region, (page - 1) * videosPerPage, videosPerPage);
+                category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -511,7 +512,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetMostRespondedVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.MostRespondedVideos.GetVideos(
-                time, category, region, (page - 1) * videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -542,7 +543,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetTopFavoritesVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.TopFavoritesVideos.GetVideos(
-                time, category, region, (page - 1) * videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -573,7 +574,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetTopRatedVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.TopRatedVideos.GetVideos(
-                time, category, region, (page - 1) * videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -604,7 +605,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetFeaturedVideos(string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = StandardFeeds.FeaturedVideos.GetVideos(
-                category, region, (page - 1) * videosPerPage, videosPerPage);
+                category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)
@@ -635,7 +636,7 @@ namespace Almevik.YouTube.Lib
         public static List<VideoSmall> GetMostPopularVideos(Time time, string category, string region, int videosPerPage, int page)
         {
             List<Video> vids = MostPopularVideos.GetVideos(
-                time, category, region, (page - 1) * videosPerPage, videosPerPage);
+                time, category, region, (page - 1) * videosPerPage + 1, videosPerPage);
 
             List<VideoSmall> ress = new List<VideoSmall>(vids.Count);
             foreach (var v in vids)

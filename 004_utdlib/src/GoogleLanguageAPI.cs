@@ -40,6 +40,7 @@ namespace utdlib
                 WebResponse response = request.GetResponse();
                 StreamReader reader = new StreamReader(response.GetResponseStream());
                 string json = reader.ReadLine();
+                response.Close();
 
                 JsonObject root;
                 using (JsonParser parser = new JsonParser(new StringReader(json), true))
@@ -74,6 +75,7 @@ namespace utdlib
             WebResponse response = request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());
             string json = reader.ReadLine();
+            response.Close();
 
             JsonObject root;
             using (JsonParser parser = new JsonParser(new StringReader(json), true))

@@ -396,7 +396,7 @@ namespace StandInServer
             lock (sync)
             {
                 return new XElement("State",
-                    accounts.Values.Select(a => new XElement("Account", new XAttribute("name", a.Name), new XAttribute("email", a.Email ?? string.Empty), new XAttribute("confirmed", a.Confirmed))),
+                    accounts.Values.Select(a => new XElement("Account", new XAttribute("name", a.Name), new XAttribute("email", a.Email ?? string.Empty), new XAttribute("confirmed", a.Confirmed), new XAttribute("code", a.ConfirmationCode ?? string.Empty))),
                     requests.Select(r => new XElement("DownloadUrlRequest", new XAttribute("id", r.Id), new XAttribute("user", r.User), new XAttribute("url", r.Url),
                         new XAttribute("actionType", r.ActionType), new XAttribute("status", r.Status))),
                     bookmarks.Select(b => new XElement("Bookmark", new XAttribute("id", b.Id), new XAttribute("requestId", b.RequestId), new XAttribute("user", b.User),

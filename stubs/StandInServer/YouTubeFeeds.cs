@@ -35,7 +35,9 @@ namespace StandInServer
         {
             Uri url = context.Request.Url;
             NameValueCollection query = HttpUtility.ParseQueryString(url.Query);
-            string path = url.AbsolutePath;
+            // The raw address keeps the escaped slashes of a category's {scheme}.
+            string path = context.Request.RawUrl;
+            path = path.Substring(path.IndexOf("/feeds/api/") < 0 ? 0 : path.IndexOf("/feeds/api/")).Split('?')[0];
             if (!path.StartsWith("/feeds/api/"))
             {
                 NotFound(context, "Feed not found");
@@ -48,7 +50,7 @@ namespace StandInServer
                 categoryTerms = path.Substring(categoriesAt + 3).Split('/').Select(t => Uri.UnescapeDataString(t)).ToArray();
                 path = path.Substring(0, categoriesAt);
             }
-            string[] segments = path.Substring("/feeds/api/".Length).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] segments = path.Substring("/feeds/api/".Length).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(s => Uri.UnescapeDataString(s)).ToArray();
             string feedId = Api + string.Join("/", segments);
 
             if (segments.Length == 1 && segments[0] == "videos")
