@@ -126,7 +126,7 @@ namespace Tests
                 timer.Stop();
                 timer.Dispose();
                 drive(dialog);
-                if (dialog.Visible)
+                if (dialog.Visible && dialog.DialogResult == DialogResult.None)
                 {
                     dialog.DialogResult = DialogResult.Cancel;
                 }
