@@ -81,6 +81,8 @@ namespace Tests
         [Fact]
         public void InitCreatesTheDefaultsAndKeepsStoredValues()
         {
+            RegistryCurrentUserWrapper.Init();
+            Utility.SetIsRegisterUserProvideOrTempUsername(true);
             RegistryCurrentUserWrapper.Delete();
             RegistryCurrentUserWrapper.Init();
 

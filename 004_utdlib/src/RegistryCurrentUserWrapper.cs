@@ -172,7 +172,7 @@ namespace utdlib
             {
                 regSubkey1 = Registry.CurrentUser.OpenSubKey("SOFTWARE", true);
                 regSubkey = regSubkey1.OpenSubKey("Almevik.com", true);
-                if ((regSubkey != null) && regSubkey.Name.IndexOf("Almevik.com") >= 0)
+                if ((regSubkey != null) && regSubkey.Name.IndexOf("Almevik.com", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     regSubkey.DeleteSubKeyTree("Settings");
                 }
