@@ -2,6 +2,7 @@
 // README).
 using System;
 using System.Collections.Generic;
+using System.Xml;
 using Almevik.YouTube.Lib;
 using utdlib;
 using wswlib;
@@ -39,6 +40,13 @@ namespace LibrariesExample
             Console.WriteLine("Login: {0}, with a wrong password: {1}", almevikWS.Login(username, "secret12"), almevikWS.Login(username, "wrong123"));
             int requestId = almevikWS.EnqueueDownloadUrlRequest3(Environment.MachineName, username, "secret12", link, ActionType.Regular, "mp4", DateTime.Now);
             Console.WriteLine("Queued download request {0}; dequeued: {1}", requestId, almevikWS.DequeueDownloadUrlRequest3(Environment.MachineName, username, "secret12"));
+            int bookmark = almevikWS.BookmarkList2(requestId, username, "secret12", DownloadType.Playlist, "Best Rock Videos", "3F2A6B0C9D1E4F57", "");
+            almevikWS.EnqueueDownloadVideos4(Environment.MachineName, requestId, username, "secret12", "kQ3bEbF1sW8|0", "Live at the Garage", "Music", "rock",
+                DownloadType.Playlist, "Best Rock Videos", "3F2A6B0C9D1E4F57", ActionType.Regular, "mp4", bookmark);
+            XmlDocument queued = new XmlDocument();
+            queued.LoadXml(almevikWS.DequeueDownloadVideo4(Environment.MachineName, username, "secret12"));
+            Console.WriteLine("Queued video dequeued: {0}", queued.SelectSingleNode("DownloadVideo/DownloadName").InnerText);
+            Console.WriteLine("Video complete: {0}", almevikWS.UpdateDownloadVideoStatus2(username, "secret12", int.Parse(queued.SelectSingleNode("DownloadVideo/Id").InnerText), "C"));
             Console.WriteLine("Request complete: {0}", almevikWS.UpdateDownloadUrlRequestStatus2(username, "secret12", requestId, "C"));
             Console.WriteLine("Password changed: {0}", almevikWS.ChangePassword(username, "secret12", "secret34"));
         }
