@@ -82,7 +82,6 @@ namespace Tests
                     return true;
                 }
                 System.Threading.Thread.Sleep(500);
-                Application.DoEvents();
             }
             return condition();
         }

@@ -69,9 +69,10 @@ namespace Tests
         {
             int id = almevikWS.EnqueueDownloadUrlRequest3(Environment.MachineName, utdman.Username, Utility.GetPassword(), url, action, outputType, DateTime.Now);
             Assert.Contains("True", utdman.Wake());
-            Func<XElement[]> videos = () => StandIn.State().Elements("DownloadVideo").Where(v => (int)v.Attribute("requestId") == id).ToArray();
+            Func<XElement[]> videos = () => StandIn.State().Elements("DownloadVideo").Where(v => (int)v.Attribute("requestId") == id && (string)v.Attribute("user") == utdman.Username).ToArray();
             Assert.True(StandIn.WaitFor(() => StandIn.State().Elements("DownloadUrlRequest").Any(r => (int)r.Attribute("id") == id && (string)r.Attribute("status") == "C")
-                && videos().All(v => (string)v.Attribute("status") != "W" && (string)v.Attribute("status") != "D" && (string)v.Attribute("status") != "E"), 120));
+                && videos().All(v => (string)v.Attribute("status") != "W" && (string)v.Attribute("status") != "D" && (string)v.Attribute("status") != "E"), 120),
+                "request " + id + " not complete: " + StandIn.State());
             return videos();
         }
 

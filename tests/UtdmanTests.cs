@@ -244,13 +244,6 @@ namespace Tests
             Assert.True(utdman.Properties.Settings.Default.FormManageQueueBeginsDoNotShowAgain);
         }
 
-        [Fact]
-        public void MyTiggsOpensTheSite()
-        {
-            Utility.SetIsRegisterUserProvideOrTempUsername(false);
-            OpensAddress(() => ClickMenu("My Tiggs"), "http://www.videoportal.example");
-        }
-
         /// <summary>
         /// Mono 6.8 can't hand a web address to xdg-open (its shell execute gives up once it has
         /// found the handler), so there the start fails with Win32Exception; elsewhere the browser

@@ -69,6 +69,7 @@ namespace StandInServer
             XElement operation = request.Root.Element(Soap + "Body").Elements().First();
             Dictionary<string, string> p = operation.Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
             XElement response = new XElement(Service + (operation.Name.LocalName + "Response"));
+            Console.WriteLine("  {0}({1})", operation.Name.LocalName, string.Join(", ", p.Values.ToArray()));
             object result;
             string error = null;
             lock (sync)
