@@ -403,3 +403,19 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    public class SocialShareTests
+    {
+        [Fact]
+        public void ShareLinksAreEncodedAndCarryTheVideoId()
+        {
+            Assert.Equal("kQ3bEbF1sW8", utdlib.SocialShare.ParseUrl("http://www.youtube.com/watch?v=kQ3bEbF1sW8&feature=related"));
+            Assert.Null(utdlib.SocialShare.ParseUrl("http://www.youtube.com/view_play_list?p=3F2A6B0C9D1E4F57"));
+            Assert.Equal("what%3F%20now", utdlib.SocialShare.UrlPathEncode("what? now"));
+            Assert.Equal("a%20b%26c%3d%22d%22", utdlib.SocialShare.UrlEncode("a b&c=\"d\""));
+            Assert.Throws<System.NullReferenceException>(() => utdlib.SocialShare.Digg("subject", "http://www.youtube.com/watch?v=x", "desc", null));
+        }
+    }
+}

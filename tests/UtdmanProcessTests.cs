@@ -31,6 +31,9 @@ namespace Tests
             Directory.CreateDirectory(Utility.GetYouTubeBatchDownloaderTempFolder());
             StaleTempFile = Path.Combine(Utility.GetYouTubeBatchDownloaderTempFolder(), "stale.flv");
             File.WriteAllText(StaleTempFile, "left over");
+            // Mono writes registry changes to its files about three seconds later; utdman reads
+            // those files, so it starts once they are written.
+            System.Threading.Thread.Sleep(4000);
 
             utdman = Programs.Start("utdman.exe", "");
             StandIn.WaitFor(() => (RemotingOutput = Wake()).Contains("True"), 30);
