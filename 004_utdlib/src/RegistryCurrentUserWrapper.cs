@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using Microsoft.Win32;
 using System.Windows.Forms;
 
@@ -6,7 +7,8 @@ namespace utdlib
 {
     /// <summary>
     /// Reads and writes string settings in the Settings subkey of the vendor key under
-    /// HKCU\SOFTWARE. Every method here swallows registry errors.
+    /// HKCU\SOFTWARE. Every method here swallows registry errors. The methods run one at a time,
+    /// since utdman's workers read the settings at once and Mono's registry is not thread-safe.
     /// </summary>
     public class RegistryCurrentUserWrapper
     {
@@ -15,6 +17,7 @@ namespace utdlib
         /// default; existing non-empty values stay untouched. Any exception silently skips the
         /// remaining steps. The finally block closes keys innermost first.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Init()
         {
             RegistryKey regSubkey = null;
@@ -163,6 +166,7 @@ namespace utdlib
         /// newCreated as false and skips migration. Errors, including a missing Settings key, are
         /// ignored.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Delete()
         {
             RegistryKey regSubkey = null;
@@ -187,6 +191,7 @@ namespace utdlib
         /// Returns the trimmed value. It returns the empty string when the key tree or value is
         /// missing or the value is not a string, because the failed cast is swallowed.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static string GetValue(string name)
         {
             string result = string.Empty;
@@ -227,6 +232,7 @@ namespace utdlib
         /// Reads any value at a caller-given path relative to HKCU, uncast. Returns null when the
         /// key or value is missing or the read fails.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static object GetValue(string key, string name)
         {
             RegistryKey regSubkey = null;
@@ -256,6 +262,7 @@ namespace utdlib
         /// must run first. Parent keys open read-only because only Settings needs write access.
         /// Failures are ignored.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void SetValue(string name, string value)
         {
             RegistryKey regSubkey = null;
