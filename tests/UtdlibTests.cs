@@ -103,6 +103,35 @@ namespace Tests
         }
 
         [Fact]
+        public void SettingsAreReadFromSeveralThreadsAtOnce()
+        {
+            RegistryCurrentUserWrapper.Init();
+            Utility.SetUsername("concurrent");
+            int empty = 0;
+            System.Threading.Thread[] workers = new System.Threading.Thread[3];
+            for (int i = 0; i < workers.Length; i++)
+            {
+                workers[i] = new System.Threading.Thread(delegate()
+                {
+                    for (int j = 0; j < 500; j++)
+                    {
+                        if (Utility.GetUsername() != "concurrent" || Utility.GetPassword() == string.Empty)
+                        {
+                            System.Threading.Interlocked.Increment(ref empty);
+                        }
+                    }
+                });
+                workers[i].Start();
+            }
+            foreach (System.Threading.Thread worker in workers)
+            {
+                worker.Join();
+            }
+
+            Assert.Equal(0, empty);
+        }
+
+        [Fact]
         public void OptionsAreStoredAndReadBack()
         {
             RegistryCurrentUserWrapper.Init();
