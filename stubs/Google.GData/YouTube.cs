@@ -9,16 +9,13 @@ namespace Google.GData.YouTube
 {
     public class YouTubeService : Service
     {
+        /// <summary>
+        /// The client id and developer key are not needed for reading the public feeds.
+        /// </summary>
         public YouTubeService(string applicationName, string clientId, string developerKey)
             : base(applicationName)
         {
-            ClientId = clientId;
-            DeveloperKey = developerKey;
         }
-
-        public string ClientId { get; private set; }
-
-        public string DeveloperKey { get; private set; }
 
         public YouTubeFeed Query(YouTubeQuery query)
         {
