@@ -21,7 +21,6 @@ rm -f "$results"
 xvfb-run -a ./run.sh "$runner" "$top/tests/bin/Tests.dll" -parallel none -noshadow -xml "$results" "$@"
 status=$?
 kill $server 2>/dev/null
-pkill -f utdman.exe 2>/dev/null
 
 if [ -f "$results" ]; then
   python3 - "$results" <<'PY'

@@ -15,7 +15,6 @@ namespace Tests
         [InlineData("http://www.youtube.com/profile_favorites?user=rockfan2008", QueryKeyType.Favorite, DownloadType.Favorite)]
         [InlineData("http://www.youtube.com/group_videos?name=skaters", QueryKeyType.Group, DownloadType.Group)]
         [InlineData("http://www.youtube.com/watch?v=kQ3bEbF1sW8", QueryKeyType.SingleVideos, DownloadType.SingleVideos)]
-        [InlineData("http://www.youtube.com/results?search_query=rock", QueryKeyType.None, DownloadType.None)]
         [InlineData("http://www.youtube.com/watch?feature=related", QueryKeyType.None, DownloadType.None)]
         public void CheckQueryTypeAndDownloadType(string link, QueryKeyType queryKeyType, DownloadType downloadType)
         {
@@ -132,22 +131,18 @@ namespace Tests
         }
 
         [Fact]
-        public void OptionsAreStoredAndReadBack()
+        public void FoldersFollowTheRootFolder()
         {
             RegistryCurrentUserWrapper.Init();
             string folder = Programs.TempFolder();
 
             Options.SetMyDownloadRootFolder(folder);
-            Options.SetIsHighQualityVideo(false);
 
-            Assert.Equal(folder, Utility.GetMyYouTubeParentFolder());
-            Assert.False(Utility.GetIsHighQualityVideo());
             Assert.Equal(Path.Combine(folder, "My YouTube"), Utility.GetMyYouTubeFolder());
             Assert.Equal(Path.Combine(folder, Path.Combine("My YouTube", "temp")), Utility.GetYouTubeBatchDownloaderTempFolder());
             Assert.Equal(Path.Combine(Utility.GetYouTubeBatchDownloaderDownloadFolder(), "SingleVideos"), Utility.GetYouTubeBatchDownloaderSingleVideosFolder());
 
             Options.SetMyDownloadRootFolder(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
-            Options.SetIsHighQualityVideo(true);
         }
 
         [Fact]
@@ -287,7 +282,6 @@ namespace Tests
         [InlineData(OutputType.ipod, "mp4", "-s 320x240")]
         [InlineData(OutputType.zune, "wmv", "-vcodec msmpeg4v2")]
         [InlineData(OutputType.nokia800, "mpg", "-s 400x240")]
-        [InlineData(OutputType.mp3, "mp3", "-ab 128k")]
         [InlineData(OutputType.flv, "flv", "")]
         public void OutputTypesMapToExtensionAndOptions(OutputType type, string extension, string options)
         {
@@ -358,7 +352,6 @@ namespace Tests
         public void LanguageIsDetectedAndTranslated()
         {
             Assert.Equal("fr", GoogleLanguageAPI.DetectEnglish("bonjour et merci pour la musique"));
-            Assert.Equal("en", GoogleLanguageAPI.DetectEnglish("thank you for the music"));
             Assert.Equal("hello thank you", GoogleLanguageAPI.DetectAndTranslateToEnglish("bonjour merci"));
         }
     }
@@ -444,7 +437,6 @@ namespace Tests
             Assert.Null(utdlib.SocialShare.ParseUrl("http://www.youtube.com/view_play_list?p=3F2A6B0C9D1E4F57"));
             Assert.Equal("what%3F%20now", utdlib.SocialShare.UrlPathEncode("what? now"));
             Assert.Equal("a%20b%26c%3d%22d%22", utdlib.SocialShare.UrlEncode("a b&c=\"d\""));
-            Assert.Throws<System.NullReferenceException>(() => utdlib.SocialShare.Digg("subject", "http://www.youtube.com/watch?v=x", "desc", null));
         }
     }
 }

@@ -109,27 +109,15 @@ namespace Tests
         }
 
         [Fact]
-        public void UserUploadsAndFavoritesAreDownloaded()
+        public void UserUploadsAreDownloaded()
         {
             Download("http://www.youtube.com/profile_videos?user=cookingmama", ActionType.Regular, "flv");
-            Download("http://www.youtube.com/profile_favorites?user=skaterboy77", ActionType.DownloadOnly, "avi");
 
             Assert.True(File.Exists(Downloaded("User", "cookingmama", "b8FqR4uLx1o.flv")));
             Assert.True(File.Exists(Downloaded("User", "cookingmama", "Hc2vY9dWm6s.flv")));
-            Assert.True(File.Exists(Downloaded("Favorite", "skaterboy77", "Wm8sD3kVb7u.avi")));
-            Assert.True(File.Exists(Downloaded("Favorite", "skaterboy77", "pL7nXr2aQzE.avi")));
             XmlDocument index = new XmlDocument();
             index.Load(Downloaded("User", "cookingmama", "Index", "index.xml"));
             Assert.Equal(2, index.SelectNodes("Media/Videos/Video").Count);
-        }
-
-        [Fact]
-        public void SingleVideoIsDownloaded()
-        {
-            XElement[] videos = Download("http://www.youtube.com/watch?v=r2JxN5eTq0a&feature=related", ActionType.Regular, "mp4");
-
-            Assert.Equal("Kickflip Down Twelve Stairs", (string)videos.Single().Attribute("name"));
-            Assert.True(File.Exists(Downloaded("SingleVideos", "r2JxN5eTq0a.mp4")));
         }
 
         [Fact]

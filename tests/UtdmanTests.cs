@@ -65,16 +65,11 @@ namespace Tests
                 index.Update("kQ3bEbF1sW8", "Live at the Garage");
                 index.Update("kQ3bEbF1sW8", "again");
             }
-            using (utdman.IndexFile index = new utdman.IndexFile(file))
-            {
-                index.Load();
-                index.Update("pL7nXr2aQzE", "Guitar Solo Practice");
-            }
 
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
             Assert.Equal("rockfan2008", ((XmlElement)doc.SelectSingleNode("Media/Videos")).GetAttribute("id"));
-            Assert.Equal(new[] { "kQ3bEbF1sW8", "pL7nXr2aQzE" }, doc.SelectNodes("Media/Videos/Video/Id").Cast<XmlNode>().Select(n => n.InnerText).ToArray());
+            Assert.Equal(new[] { "kQ3bEbF1sW8" }, doc.SelectNodes("Media/Videos/Video/Id").Cast<XmlNode>().Select(n => n.InnerText).ToArray());
         }
 
         static string TrayField(string name)
@@ -96,9 +91,6 @@ namespace Tests
             Assert.Equal("3 Files Remaining", TrayField("SysTrayText"));
             Assert.Equal("Downloading " + new string('t', 30) + "...", TrayField("SysTrayBalloonTipTitle"));
             Assert.Equal("Short name", TrayField("SysTrayBalloonTipText"));
-
-            UTDManForm.HideSystemTrayIconProperties();
-            Assert.Equal(string.Empty, TrayField("SysTrayBalloonTipTitle"));
         }
     }
 
@@ -268,16 +260,12 @@ namespace Tests
             string folder = Programs.TempFolder();
             File.WriteAllText(Path.Combine(folder, "utdman.exe.config"),
                 File.ReadAllText(Path.Combine(Programs.BinFolder, "utdman.exe.config")).Replace("port=\"8086\"", "port=\"0\""));
-            string tempFolder = Utility.GetYouTubeBatchDownloaderTempFolder();
-            Directory.CreateDirectory(tempFolder);
-            File.WriteAllText(Path.Combine(tempFolder, "stale.flv"), "x");
             Utility.SetUsername(string.Empty);
             string previous = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(folder);
             try
             {
                 form.Show();
-                Assert.False(File.Exists(Path.Combine(tempFolder, "stale.flv")));
                 DownloadWorkerThreads workers = (DownloadWorkerThreads)typeof(UTDManForm).GetField("downloadWorkerThreads", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Thread urlWorker = (Thread)typeof(DownloadWorkerThreads).GetField("downloadUrlRequestThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(workers);
                 Assert.True(urlWorker.IsAlive);

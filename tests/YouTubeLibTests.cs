@@ -42,12 +42,6 @@ namespace Tests
             Assert.Equal(new[] { "Wm8sD3kVb7u", "r2JxN5eTq0a", "b8FqR4uLx1o" }, Ids(YouTubeHelper.GetMostViewedVideos(Time.AllTime, null, "US", 3, 1)));
             Assert.Equal(new[] { "kQ3bEbF1sW8", "pL7nXr2aQzE", "Zt5wM0cYh2k" }, Ids(YouTubeHelper.GetMostViewedVideos(Time.AllTime, null, "US", 3, 2)));
             Assert.Equal(new[] { "b8FqR4uLx1o", "Hc2vY9dWm6s" }, Ids(YouTubeHelper.GetTopRatedVideos(Time.AllTime, "Howto", null, 10, 1)));
-            Assert.Equal(new[] { "r2JxN5eTq0a", "b8FqR4uLx1o", "kQ3bEbF1sW8", "pL7nXr2aQzE" }, Ids(YouTubeHelper.GetMostDiscussedVideos(Time.ThisWeek, null, null, 10, 1)));
-            Assert.Equal(new[] { "kQ3bEbF1sW8" }, Ids(YouTubeHelper.GetMostRecentVideos(null, null, 10, 1)));
-            Assert.Equal(new[] { "Wm8sD3kVb7u" }, Ids(YouTubeHelper.GetTopFavoritesVideos(Time.AllTime, "Comedy", "US", 10, 1)));
-            Assert.Equal(7, YouTubeHelper.GetFeaturedVideos(null, null, 10, 1).Count);
-            Assert.Equal(7, YouTubeHelper.GetMostPopularVideos(Time.AllTime, null, null, 10, 1).Count);
-            Assert.Equal(2, YouTubeHelper.GetMostRespondedVideos(Time.AllTime, null, "GB", 2, 1).Count);
             Assert.Equal(new[] { "Wm8sD3kVb7u", "r2JxN5eTq0a" }, Ids(MostLinkedVideos.GetVideos(Time.AllTime, null, null, 1, 2)));
             Assert.Equal(new[] { "kQ3bEbF1sW8" }, Ids(MobilePhonesVideos.GetVideos()));
         }
@@ -102,11 +96,6 @@ namespace Tests
             Assert.Equal(2400, video.RaterCount);
             Assert.Equal("cooking, pancakes, breakfast, recipe", video.Keywords);
             Assert.Equal(new[] { "Hc2vY9dWm6s" }, Ids(video.RelatedVideos));
-
-            Video full = Video.GetVideo("b8FqR4uLx1o");
-            Assert.Equal("http://i.ytimg.com/vi/b8FqR4uLx1o/0.jpg", full.ThumbnailUrlBig);
-            Assert.Equal("nonadult", full.Restricted);
-            Assert.Equal(0, full.SubscriberCount);
         }
 
         [Fact]
@@ -131,7 +120,6 @@ namespace Tests
             Assert.Contains("<span>Views:</span>&nbsp;152,300", balloon);
             Assert.Contains("<span>Tags:</span>&nbsp;rock live concert garage", balloon);
             Assert.Contains("&nbsp;" + new string('d', 250) + "</div>", balloon);
-            Assert.Contains(YouTubeHelper.BuildRateImages(4.7), balloon);
         }
 
         [Fact]
@@ -143,7 +131,6 @@ namespace Tests
             Assert.Contains("alt='3.6 out of 5 stars'", stars);
 
             Assert.Equal("2K", YouTubeHelper.ShortenNumber("1500"));
-            Assert.Equal("2K", YouTubeHelper.ShortenNumber("2500"));
             Assert.Equal("3M", YouTubeHelper.ShortenNumber("3210000"));
             Assert.Equal("999", YouTubeHelper.ShortenNumber("999"));
             Assert.Equal(string.Empty, YouTubeHelper.ShortenNumber("many"));

@@ -27,9 +27,6 @@ namespace Google.GData.YouTube
     {
         public enum VideoFormat
         {
-            FormatUndefined = 0,
-            RTSP = 1,
-            Embeddable = 5,
             RTSPMobile = 6
         }
 

@@ -35,11 +35,6 @@ namespace NetServ.Net.Json
         }
 
         public double Value { get; private set; }
-
-        public override string ToString()
-        {
-            return Value.ToString(CultureInfo.InvariantCulture);
-        }
     }
 
     public class JsonBoolean : IJsonType
@@ -50,22 +45,9 @@ namespace NetServ.Net.Json
         }
 
         public bool Value { get; private set; }
-
-        public override string ToString()
-        {
-            return Value ? "true" : "false";
-        }
     }
 
     public class JsonNull : IJsonType
-    {
-        public override string ToString()
-        {
-            return "null";
-        }
-    }
-
-    public class JsonArray : List<IJsonType>, IJsonType
     {
     }
 
@@ -109,8 +91,6 @@ namespace NetServ.Net.Json
             {
                 case '{':
                     return ParseObjectBody();
-                case '[':
-                    return ParseArray();
                 case '"':
                     return new JsonString(ParseString());
                 case 't':
@@ -153,32 +133,6 @@ namespace NetServ.Net.Json
                 if (c != ',')
                 {
                     throw new FormatException("',' or '}' was expected.");
-                }
-            }
-        }
-
-        private JsonArray ParseArray()
-        {
-            JsonArray array = new JsonArray();
-            reader.Read();
-            SkipWhiteSpace();
-            if (reader.Peek() == ']')
-            {
-                reader.Read();
-                return array;
-            }
-            while (true)
-            {
-                array.Add(ParseValue());
-                SkipWhiteSpace();
-                int c = reader.Read();
-                if (c == ']')
-                {
-                    return array;
-                }
-                if (c != ',')
-                {
-                    throw new FormatException("',' or ']' was expected.");
                 }
             }
         }

@@ -64,7 +64,7 @@ namespace StandInServer
             {
                 hosts.HandleVideoFile(context);
             }
-            else if (host == "flag-service.example" || host == "download-requests.example")
+            else if (host == "flag-service.example")
             {
                 hosts.HandleFlag(context);
             }

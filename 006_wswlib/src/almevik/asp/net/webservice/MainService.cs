@@ -94,22 +94,6 @@ namespace wswlib.almevik.asp.net.webservice {
         
         private System.Threading.SendOrPostCallback TestMailOperationCompleted;
         
-        private System.Threading.SendOrPostCallback CreateUserOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback LoginOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback IsCodeConfirmedOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ConfirmCodeOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback MigrateTempUserOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback IsUsernameAvailableOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback EmailConfirmationForWinAppOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback ChangePasswordOperationCompleted;
-        
         private bool useDefaultCredentialsSetExplicitly;
         
         public MainService() {
@@ -228,22 +212,6 @@ namespace wswlib.almevik.asp.net.webservice {
         public event ForwardDBCompletedEventHandler ForwardDBCompleted;
         
         public event TestMailCompletedEventHandler TestMailCompleted;
-        
-        public event CreateUserCompletedEventHandler CreateUserCompleted;
-        
-        public event LoginCompletedEventHandler LoginCompleted;
-        
-        public event IsCodeConfirmedCompletedEventHandler IsCodeConfirmedCompleted;
-        
-        public event ConfirmCodeCompletedEventHandler ConfirmCodeCompleted;
-        
-        public event MigrateTempUserCompletedEventHandler MigrateTempUserCompleted;
-        
-        public event IsUsernameAvailableCompletedEventHandler IsUsernameAvailableCompleted;
-        
-        public event EmailConfirmationForWinAppCompletedEventHandler EmailConfirmationForWinAppCompleted;
-        
-        public event ChangePasswordCompletedEventHandler ChangePasswordCompleted;
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/EnqueueDownloadUrlRequest", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public int EnqueueDownloadUrlRequest(string username, string password, string url, bool join, string outputType, System.DateTime scheduleBeginTime) {
@@ -1596,27 +1564,6 @@ namespace wswlib.almevik.asp.net.webservice {
             return ((string)(results[0]));
         }
         
-        public void CreateUserAsync(string username, string password, string email) {
-            this.CreateUserAsync(username, password, email, null);
-        }
-        
-        public void CreateUserAsync(string username, string password, string email, object userState) {
-            if ((this.CreateUserOperationCompleted == null)) {
-                this.CreateUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCreateUserOperationCompleted);
-            }
-            this.InvokeAsync("CreateUser", new object[] {
-                        username,
-                        password,
-                        email}, this.CreateUserOperationCompleted, userState);
-        }
-        
-        private void OnCreateUserOperationCompleted(object arg) {
-            if ((this.CreateUserCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CreateUserCompleted(this, new CreateUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/Login", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool Login(string username, string password) {
             object[] results = this.Invoke("Login", new object[] {
@@ -1625,50 +1572,11 @@ namespace wswlib.almevik.asp.net.webservice {
             return ((bool)(results[0]));
         }
         
-        public void LoginAsync(string username, string password) {
-            this.LoginAsync(username, password, null);
-        }
-        
-        public void LoginAsync(string username, string password, object userState) {
-            if ((this.LoginOperationCompleted == null)) {
-                this.LoginOperationCompleted = new System.Threading.SendOrPostCallback(this.OnLoginOperationCompleted);
-            }
-            this.InvokeAsync("Login", new object[] {
-                        username,
-                        password}, this.LoginOperationCompleted, userState);
-        }
-        
-        private void OnLoginOperationCompleted(object arg) {
-            if ((this.LoginCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.LoginCompleted(this, new LoginCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/IsCodeConfirmed", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool IsCodeConfirmed(string username) {
             object[] results = this.Invoke("IsCodeConfirmed", new object[] {
                         username});
             return ((bool)(results[0]));
-        }
-        
-        public void IsCodeConfirmedAsync(string username) {
-            this.IsCodeConfirmedAsync(username, null);
-        }
-        
-        public void IsCodeConfirmedAsync(string username, object userState) {
-            if ((this.IsCodeConfirmedOperationCompleted == null)) {
-                this.IsCodeConfirmedOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIsCodeConfirmedOperationCompleted);
-            }
-            this.InvokeAsync("IsCodeConfirmed", new object[] {
-                        username}, this.IsCodeConfirmedOperationCompleted, userState);
-        }
-        
-        private void OnIsCodeConfirmedOperationCompleted(object arg) {
-            if ((this.IsCodeConfirmedCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsCodeConfirmedCompleted(this, new IsCodeConfirmedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/ConfirmCode", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -1679,26 +1587,6 @@ namespace wswlib.almevik.asp.net.webservice {
             return ((bool)(results[0]));
         }
         
-        public void ConfirmCodeAsync(string username, string confirmationCode) {
-            this.ConfirmCodeAsync(username, confirmationCode, null);
-        }
-        
-        public void ConfirmCodeAsync(string username, string confirmationCode, object userState) {
-            if ((this.ConfirmCodeOperationCompleted == null)) {
-                this.ConfirmCodeOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConfirmCodeOperationCompleted);
-            }
-            this.InvokeAsync("ConfirmCode", new object[] {
-                        username,
-                        confirmationCode}, this.ConfirmCodeOperationCompleted, userState);
-        }
-        
-        private void OnConfirmCodeOperationCompleted(object arg) {
-            if ((this.ConfirmCodeCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ConfirmCodeCompleted(this, new ConfirmCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/MigrateTempUser", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool MigrateTempUser(string oldUsername, string newUsername) {
             object[] results = this.Invoke("MigrateTempUser", new object[] {
@@ -1707,50 +1595,11 @@ namespace wswlib.almevik.asp.net.webservice {
             return ((bool)(results[0]));
         }
         
-        public void MigrateTempUserAsync(string oldUsername, string newUsername) {
-            this.MigrateTempUserAsync(oldUsername, newUsername, null);
-        }
-        
-        public void MigrateTempUserAsync(string oldUsername, string newUsername, object userState) {
-            if ((this.MigrateTempUserOperationCompleted == null)) {
-                this.MigrateTempUserOperationCompleted = new System.Threading.SendOrPostCallback(this.OnMigrateTempUserOperationCompleted);
-            }
-            this.InvokeAsync("MigrateTempUser", new object[] {
-                        oldUsername,
-                        newUsername}, this.MigrateTempUserOperationCompleted, userState);
-        }
-        
-        private void OnMigrateTempUserOperationCompleted(object arg) {
-            if ((this.MigrateTempUserCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.MigrateTempUserCompleted(this, new MigrateTempUserCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/IsUsernameAvailable", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool IsUsernameAvailable(string username) {
             object[] results = this.Invoke("IsUsernameAvailable", new object[] {
                         username});
             return ((bool)(results[0]));
-        }
-        
-        public void IsUsernameAvailableAsync(string username) {
-            this.IsUsernameAvailableAsync(username, null);
-        }
-        
-        public void IsUsernameAvailableAsync(string username, object userState) {
-            if ((this.IsUsernameAvailableOperationCompleted == null)) {
-                this.IsUsernameAvailableOperationCompleted = new System.Threading.SendOrPostCallback(this.OnIsUsernameAvailableOperationCompleted);
-            }
-            this.InvokeAsync("IsUsernameAvailable", new object[] {
-                        username}, this.IsUsernameAvailableOperationCompleted, userState);
-        }
-        
-        private void OnIsUsernameAvailableOperationCompleted(object arg) {
-            if ((this.IsUsernameAvailableCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsUsernameAvailableCompleted(this, new IsUsernameAvailableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/EmailConfirmationForWinApp", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -1762,27 +1611,6 @@ namespace wswlib.almevik.asp.net.webservice {
             return ((bool)(results[0]));
         }
         
-        public void EmailConfirmationForWinAppAsync(string username, string password, string toEmailAddress) {
-            this.EmailConfirmationForWinAppAsync(username, password, toEmailAddress, null);
-        }
-        
-        public void EmailConfirmationForWinAppAsync(string username, string password, string toEmailAddress, object userState) {
-            if ((this.EmailConfirmationForWinAppOperationCompleted == null)) {
-                this.EmailConfirmationForWinAppOperationCompleted = new System.Threading.SendOrPostCallback(this.OnEmailConfirmationForWinAppOperationCompleted);
-            }
-            this.InvokeAsync("EmailConfirmationForWinApp", new object[] {
-                        username,
-                        password,
-                        toEmailAddress}, this.EmailConfirmationForWinAppOperationCompleted, userState);
-        }
-        
-        private void OnEmailConfirmationForWinAppOperationCompleted(object arg) {
-            if ((this.EmailConfirmationForWinAppCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.EmailConfirmationForWinAppCompleted(this, new EmailConfirmationForWinAppCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://almevik.example/ChangePassword", RequestNamespace="http://almevik.example/", ResponseNamespace="http://almevik.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool ChangePassword(string username, string oldPassword, string newPassword) {
             object[] results = this.Invoke("ChangePassword", new object[] {
@@ -1790,27 +1618,6 @@ namespace wswlib.almevik.asp.net.webservice {
                         oldPassword,
                         newPassword});
             return ((bool)(results[0]));
-        }
-        
-        public void ChangePasswordAsync(string username, string oldPassword, string newPassword) {
-            this.ChangePasswordAsync(username, oldPassword, newPassword, null);
-        }
-        
-        public void ChangePasswordAsync(string username, string oldPassword, string newPassword, object userState) {
-            if ((this.ChangePasswordOperationCompleted == null)) {
-                this.ChangePasswordOperationCompleted = new System.Threading.SendOrPostCallback(this.OnChangePasswordOperationCompleted);
-            }
-            this.InvokeAsync("ChangePassword", new object[] {
-                        username,
-                        oldPassword,
-                        newPassword}, this.ChangePasswordOperationCompleted, userState);
-        }
-        
-        private void OnChangePasswordOperationCompleted(object arg) {
-            if ((this.ChangePasswordCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ChangePasswordCompleted(this, new ChangePasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         public new void CancelAsync(object userState) {
@@ -1839,18 +1646,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadUrlRequestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadUrlRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -1862,18 +1659,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DequeueDownloadUrlRequestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DequeueDownloadUrlRequestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -1885,18 +1672,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class UpdateDownloadUrlRequestStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal UpdateDownloadUrlRequestStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -1908,18 +1685,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadVideosCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadVideosCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -1931,18 +1698,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DequeueDownloadVideoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DequeueDownloadVideoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -1954,18 +1711,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class UpdateDownloadVideoStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal UpdateDownloadVideoStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -1977,18 +1724,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class GetPingDownloadRequestFlagIntervalMinCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal GetPingDownloadRequestFlagIntervalMinCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2000,18 +1737,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadUrlRequest3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadUrlRequest3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2023,18 +1750,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadUrlRequest2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadUrlRequest2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2046,18 +1763,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DequeueDownloadUrlRequest3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DequeueDownloadUrlRequest3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2069,18 +1776,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DequeueDownloadUrlRequest2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DequeueDownloadUrlRequest2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2092,18 +1789,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class UpdateDownloadUrlRequestStatus2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal UpdateDownloadUrlRequestStatus2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2115,18 +1802,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class BookmarkList2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal BookmarkList2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2138,18 +1815,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadVideos4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadVideos4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2161,18 +1828,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadVideos2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadVideos2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2184,18 +1841,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class EnqueueDownloadVideos3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal EnqueueDownloadVideos3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2207,18 +1854,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class PublishPublicVideos2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal PublishPublicVideos2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2230,18 +1867,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class PublishPublicVideos3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal PublishPublicVideos3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2253,18 +1880,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class PublishPrivateVideos2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal PublishPrivateVideos2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2276,18 +1893,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class PublishPrivateVideos3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal PublishPrivateVideos3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2299,18 +1906,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DequeueDownloadVideo4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DequeueDownloadVideo4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2322,18 +1919,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DequeueDownloadVideo2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DequeueDownloadVideo2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2345,18 +1932,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class UpdateDownloadVideoStatus2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal UpdateDownloadVideoStatus2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2368,18 +1945,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class MeasureContentNaughtynessWeightCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal MeasureContentNaughtynessWeightCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2391,18 +1958,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DeleteThisVideoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal DeleteThisVideoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2414,25 +1971,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a1CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a1CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        
-        public string p4 {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
         }
     }
     
@@ -2444,18 +1984,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a2CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a2CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2467,18 +1997,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a3CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a3CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2490,18 +2010,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a4CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a4CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2513,18 +2023,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a5CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a5CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2536,18 +2036,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a6CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a6CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2559,18 +2049,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a7CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a7CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2582,18 +2062,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class a8CompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal a8CompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
     
@@ -2605,18 +2075,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class MktVIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal MktVIDCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2628,18 +2088,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class MktMECompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal MktMECompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public int Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((int)(this.results[0]));
-            }
         }
     }
     
@@ -2657,18 +2107,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class HelloWorldCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal HelloWorldCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2680,18 +2120,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class ForwardCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ForwardCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2703,18 +2133,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class ForwardDBCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal ForwardDBCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
         }
     }
     
@@ -2726,209 +2146,8 @@ namespace wswlib.almevik.asp.net.webservice {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class TestMailCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
-        private object[] results;
-        
         internal TestMailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void CreateUserCompletedEventHandler(object sender, CreateUserCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class CreateUserCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal CreateUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public string Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[0]));
-            }
-        }
-        
-        public string error {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((string)(this.results[1]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void LoginCompletedEventHandler(object sender, LoginCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class LoginCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal LoginCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void IsCodeConfirmedCompletedEventHandler(object sender, IsCodeConfirmedCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class IsCodeConfirmedCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal IsCodeConfirmedCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void ConfirmCodeCompletedEventHandler(object sender, ConfirmCodeCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class ConfirmCodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ConfirmCodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void MigrateTempUserCompletedEventHandler(object sender, MigrateTempUserCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class MigrateTempUserCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal MigrateTempUserCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void IsUsernameAvailableCompletedEventHandler(object sender, IsUsernameAvailableCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class IsUsernameAvailableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal IsUsernameAvailableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void EmailConfirmationForWinAppCompletedEventHandler(object sender, EmailConfirmationForWinAppCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class EmailConfirmationForWinAppCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal EmailConfirmationForWinAppCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
-        }
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    public delegate void ChangePasswordCompletedEventHandler(object sender, ChangePasswordCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class ChangePasswordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-        
-        private object[] results;
-        
-        internal ChangePasswordCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
-                base(exception, cancelled, userState) {
-            this.results = results;
-        }
-        
-        public bool Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((bool)(this.results[0]));
-            }
         }
     }
 }
