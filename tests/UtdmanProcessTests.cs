@@ -84,6 +84,22 @@ namespace Tests
             return Path.Combine(Utility.GetYouTubeBatchDownloaderDownloadFolder(), Path.Combine(path));
         }
 
+        /// <summary>
+        /// A media file's length in seconds, as ffprobe reads it.
+        /// </summary>
+        static double Duration(string file)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("ffprobe", "-v error -show_entries format=duration -of csv=p=0 \"" + file + "\"");
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            using (Process process = Process.Start(start))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return double.Parse(output, System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
+
         [Fact]
         public void StartsCleansTheTempFolderAndAnswersRemoting()
         {
@@ -98,8 +114,11 @@ namespace Tests
 
             Assert.Equal(new[] { "kQ3bEbF1sW8", "pL7nXr2aQzE", "Zt5wM0cYh2k" }, videos.Select(v => (string)v.Attribute("downloadId")).ToArray());
             Assert.All(videos, v => Assert.Equal("C", (string)v.Attribute("status")));
-            Assert.True(new FileInfo(Downloaded("Playlist", "Best Rock Videos", "Best Rock Videos.mp4")).Length > 0);
-            Assert.False(File.Exists(Downloaded("Playlist", "Best Rock Videos", "kQ3bEbF1sW8.flv")));
+            // The stand-in server keeps the parts it sent in its temp folder; ffprobe reads an MPEG
+            // part a little shorter than the second it plays.
+            double parts = videos.Sum(v => Duration(Path.Combine(Path.GetTempPath(), "standin-videos", (string)v.Attribute("downloadId") + ".mpg")));
+            Assert.InRange(Duration(Downloaded("Playlist", "Best Rock Videos", "Best Rock Videos.mp4")), parts - 0.5, parts + 0.5);
+            Assert.False(File.Exists(Downloaded("Playlist", "Best Rock Videos", "kQ3bEbF1sW8.mpg")));
             XmlDocument index = new XmlDocument();
             index.Load(Downloaded("Playlist", "Best Rock Videos", "Index", "index.xml"));
             Assert.Equal("3F2A6B0C9D1E4F57", ((XmlElement)index.SelectSingleNode("Media/Videos")).GetAttribute("id"));

@@ -127,7 +127,7 @@ namespace StandInServer
                 if (!File.Exists(file))
                 {
                     Directory.CreateDirectory(videoFolder);
-                    string source = format == "mp3" ? "sine=duration=1" : "testsrc=duration=1:size=160x120:rate=10";
+                    string source = format == "mp3" ? "sine=duration=1" : "testsrc=duration=1:size=160x120:rate=25";
                     // Formats that ffmpeg doesn't know by their extension are made as flv.
                     if (Ffmpeg(string.Format("-f lavfi -i {0} \"{1}\"", source, file)) != 0
                         && Ffmpeg(string.Format("-f lavfi -i {0} -f flv \"{1}\"", source, file)) != 0)

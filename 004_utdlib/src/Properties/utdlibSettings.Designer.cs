@@ -24,7 +24,7 @@ namespace utdlib.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("flv")]
+        [global::System.Configuration.DefaultSettingValueAttribute("mpg")]
         public string IntermediateFormatForJoinVideos {
             get {
                 return ((string)(this["IntermediateFormatForJoinVideos"]));
